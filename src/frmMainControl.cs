@@ -749,7 +749,7 @@ namespace Mbox2Pst
                                     PdfGState draftGRState = new PdfGState();
                                     draftGRState.FillOpacity = 0.4f;
                                     cb.SetGState(draftGRState);
-                                    cb.SetColorFill(BaseColor.BLUE);
+                                    cb.SetColorFill(BaseColor.Blue);
                                     cb.BeginText();
                                     cb.ShowTextAligned(Element.ALIGN_CENTER, "DEMO (UNLICENSED)", rect.Width / 2, rect.Height / 2, 45);
                                     cb.EndText();

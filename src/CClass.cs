@@ -1,0 +1,7 @@
+namespace Mbox2Pst
+{
+    public class CClass
+    {
+        public string FileName { get; set; }
+    }
+}
