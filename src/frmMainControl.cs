@@ -101,7 +101,7 @@ namespace Mbox2Pst
                 if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                 {
                     textBox2.Text = folderBrowserDialog1.SelectedPath;
-                    sSourceFolder = folderBrowserDialog1.SelectedPath;
+                    sSourceFolder = folderBrowserDialog1.SelectedPath.Replace('/', '\\');
                     fList.Clear();
 
                     int counter = 1;
@@ -110,7 +110,7 @@ namespace Mbox2Pst
                     {
                         if (sFile.ToLower().EndsWith(sExtMbox))
                         {
-                            int Index = fList.Add(sFile);
+                            int Index = fList.Add(sFile.Replace('/', '\\'));
                             info = new CClass();
                             info.FileName = sFile;
                             counter++;
@@ -744,8 +744,8 @@ namespace Mbox2Pst
                             {
                                 iTextSharp.text.Rectangle rect = reader.GetPageSizeWithRotation(i);
                                 {
-                                    PdfContentByte cb = stamper.GetUnderContent(i);
-                                    cb.SetFontAndSize(BaseFont.CreateFont("Arial", BaseFont.WINANSI, false), 40);
+                                    PdfContentByte cb = stamper.GetOverContent(i);
+                                    cb.SetFontAndSize(BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.WINANSI, false), 40);
                                     PdfGState draftGRState = new PdfGState();
                                     draftGRState.FillOpacity = 0.4f;
                                     cb.SetGState(draftGRState);

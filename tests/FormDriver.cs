@@ -67,11 +67,15 @@ namespace Mbox2Pst.Tests
         {
             foreach (Form dialog in Application.OpenForms.Cast<Form>().ToArray())
             {
-                if (dialog == Form || Dialogs.Contains(dialog) || !dialog.IsHandleCreated || !dialog.Visible) continue;
+                // The folder dialog's form comes back for each choice; a message box is new each time.
+                FolderBrowserDialog browser = Get<FolderBrowserDialog>("folderBrowserDialog1");
+                bool folderDialog = dialog.GetType().Name == "DialogForm";
+                if (dialog == Form || !dialog.IsHandleCreated || !dialog.Visible) continue;
+                if (folderDialog ? browser.SelectedPath == Folder : Dialogs.Contains(dialog)) continue;
                 Dialogs.Add(dialog);
                 FieldInfo text = dialog.GetType().GetField("msgbox_text", Private);
                 if (text != null) Messages.Add((string)text.GetValue(dialog));
-                if (dialog.GetType().Name == "DialogForm") Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = Folder;
+                if (folderDialog) browser.SelectedPath = Folder;
                 bool question = text != null && (MessageBoxButtons)dialog.GetType().GetField("msgbox_buttons", Private).GetValue(dialog) == MessageBoxButtons.YesNo;
                 dialog.BeginInvoke((Action)(() =>
                 {
