@@ -65,10 +65,10 @@ namespace Mbox2Pst.Tests
 
         private void AnswerDialogs(object sender, EventArgs e)
         {
+            // The folder dialog's form comes back for each choice; a message box is new each time.
+            FolderBrowserDialog browser = Get<FolderBrowserDialog>("folderBrowserDialog1");
             foreach (Form dialog in Application.OpenForms.Cast<Form>().ToArray())
             {
-                // The folder dialog's form comes back for each choice; a message box is new each time.
-                FolderBrowserDialog browser = Get<FolderBrowserDialog>("folderBrowserDialog1");
                 bool folderDialog = dialog.GetType().Name == "DialogForm";
                 if (dialog == Form || !dialog.IsHandleCreated || !dialog.Visible) continue;
                 if (folderDialog ? browser.SelectedPath == Folder : Dialogs.Contains(dialog)) continue;
