@@ -128,12 +128,13 @@ namespace Mbox2Pst
                     }
 
                     this.dataGridView1.DataSource = null;
-                    this.dataGridView1.DataSource = aList2;
+                    this.dataGridView1.DataSource = aList;
                     progressBar1.Maximum = fList.Count;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, sCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         private void button3_Click(object sender, EventArgs e)
@@ -361,7 +362,8 @@ namespace Mbox2Pst
                     sF = sF.Replace(".eml", string.Empty);
                     sF = sF.Replace(".msg", string.Empty);
                     sF = ToTitlize(sF);
-                    if (pst.RootFolder.GetSubFolder(sF) == null) FldrInfoParent = pst.RootFolder.AddSubFolder(sF);
+                    FldrInfoParent = pst.RootFolder.GetSubFolder(sF);
+                    if (FldrInfoParent == null) FldrInfoParent = pst.RootFolder.AddSubFolder(sF);
 
                     int i = 0;
                     while (MM != null)
@@ -453,6 +455,7 @@ namespace Mbox2Pst
 
 
                 int Index = sSourceFolder.Length;
+                string sFailed = string.Empty;
                 for (int y = 0; y < fList.Count; y++)
                 {
                     if (bCancel)
@@ -527,7 +530,9 @@ namespace Mbox2Pst
 
                     try
                     {
-                        Aspose.Email.Mail.MailMessage MM = Aspose.Email.Mail.MailMessage.Load(fList[y].ToString(), MailMessageLoadOptions.DefaultMsg);
+                        Aspose.Email.Formats.Mbox.MboxrdStorageReader ptrReader = new Aspose.Email.Formats.Mbox.MboxrdStorageReader(new FileStream(fList[y].ToString(), FileMode.Open, FileAccess.Read), false);
+                        Aspose.Email.Mail.MailMessage MM = ptrReader.ReadNextMessage();
+                        ptrReader.Dispose();
                         string sOutFile = PDFFile + "\\" + sFitle + ".html";
                         MM.Save(sOutFile, SaveOptions.DefaultHtml);
                         Byte[] data = System.IO.File.ReadAllBytes(sOutFile);
@@ -592,35 +597,35 @@ namespace Mbox2Pst
                         }
                         try
                         {
-                            if (MM.From.ToString().Length > 0) sBody = sBody + "<TD>" + "From / Gönderen: " + MM.From.ToString() + "</TD></TR>";
+                            if (MM.From.ToString().Length > 0) sBody = sBody + "<TD>" + "From / Gönderen: " + System.Net.WebUtility.HtmlEncode(MM.From.ToString()) + "</TD></TR>";
                         }
                         catch
                         {
                         }
                         try
                         {
-                            if (MM.To.ToString().Length > 0) sBody = sBody + "<TD>" + "To / Kime: " + MM.To.ToString() + "</TD></TR>";
+                            if (MM.To.ToString().Length > 0) sBody = sBody + "<TD>" + "To / Kime: " + System.Net.WebUtility.HtmlEncode(MM.To.ToString()) + "</TD></TR>";
                         }
                         catch
                         {
                         }
                         try
                         {
-                            if (MM.CC.Count > 0) sBody = sBody + "<TD>" + "Cc / Cc:" + MM.CC.ToString() + "</TD></TR>";
+                            if (MM.CC.Count > 0) sBody = sBody + "<TD>" + "Cc / Cc:" + System.Net.WebUtility.HtmlEncode(MM.CC.ToString()) + "</TD></TR>";
                         }
                         catch
                         {
                         }
                         try
                         {
-                            if (MM.Bcc.Count > 0) sBody = sBody + "<TD>" + "Bcc / Bcc:" + MM.Bcc.ToString() + "</TD></TR>";
+                            if (MM.Bcc.Count > 0) sBody = sBody + "<TD>" + "Bcc / Bcc:" + System.Net.WebUtility.HtmlEncode(MM.Bcc.ToString()) + "</TD></TR>";
                         }
                         catch
                         {
                         }
                         try
                         {
-                            if (MM.Subject.ToString().Length > 0) sBody = sBody + "<TD>" + "Konu / Subject: " + MM.Subject.ToString() + "</TD></TR>";
+                            if (MM.Subject.ToString().Length > 0) sBody = sBody + "<TD>" + "Konu / Subject: " + System.Net.WebUtility.HtmlEncode(MM.Subject.ToString()) + "</TD></TR>";
                         }
                         catch
                         {
@@ -786,8 +791,9 @@ namespace Mbox2Pst
                         if (File.Exists(sOutFile)) File.Delete(sOutFile);
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        sFailed += "\r\n" + fList[y].ToString() + ": " + ex.Message;
                     }
 
                     ProgessBarHandler(y + 1);
@@ -800,6 +806,7 @@ namespace Mbox2Pst
                 else sMess = "Procesiniz tamamlanmıştır, aşadaki dizine PST içeriğiniz eklenmiştir: " + "\r\n\r\n";
                 sMess += "Otomatik oluşan PST içeriğini okumak için lütfen Outlook’u başlatın ve; Dosya -> Aç ve Export -> Outlook Veri Dosyası Aç -> " + "\r\n";
                 sMess += textBox1.Text.Trim();
+                if (sFailed.Length > 0) sMess += "\r\n\r\nPDF'e dönüştürülemeyen dosyalar:" + sFailed;
                 string sPdfDir = textBox1.Text;
 
 

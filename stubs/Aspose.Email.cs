@@ -20,11 +20,6 @@ namespace Aspose.Email
 
 namespace Aspose.Email.Mail
 {
-    public class MailMessageLoadOptions
-    {
-        public static readonly MailMessageLoadOptions DefaultMsg = new MailMessageLoadOptions();
-    }
-
     public class SaveOptions
     {
         public static readonly SaveOptions DefaultHtml = new SaveOptions();
@@ -47,19 +42,6 @@ namespace Aspose.Email.Mail
         public InternetAddressList CC { get { return Mime.Cc; } }
         public InternetAddressList Bcc { get { return Mime.Bcc; } }
         public string Subject { get { return Mime.Subject; } }
-
-        // A file that starts with an mbox "From " line gives its first message.
-        public static MailMessage Load(string path, MailMessageLoadOptions options)
-        {
-            using (FileStream stream = File.OpenRead(path))
-            {
-                byte[] start = new byte[5];
-                int read = stream.Read(start, 0, start.Length);
-                stream.Position = 0;
-                MimeFormat format = Encoding.ASCII.GetString(start, 0, read) == "From " ? MimeFormat.Mbox : MimeFormat.Entity;
-                return new MailMessage(new MimeParser(stream, format).ParseMessage());
-            }
-        }
 
         public void Save(string path, SaveOptions options)
         {
@@ -91,7 +73,7 @@ namespace Aspose.Email.Formats.Mbox
 
         public Aspose.Email.Mail.MailMessage ReadNextMessage()
         {
-            return parser.IsEndOfStream ? null : new Aspose.Email.Mail.MailMessage(parser.ParseMessage());
+            return parser.IsEndOfStream || stream.Length == 0 ? null : new Aspose.Email.Mail.MailMessage(parser.ParseMessage());
         }
 
         public void Dispose()

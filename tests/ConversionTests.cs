@@ -107,14 +107,15 @@ namespace Mbox2Pst.Tests
         {
             WriteMbox("a.mbox", "Rapor", withAttachment: true);
             WriteMbox("alt/b.mbox", "Tutanak");
+            File.WriteAllText(Path.Combine(source, "bozuk.mbox"), "posta kutusu degil");
             using (FormDriver driver = new FormDriver())
             {
                 string destination = driver.Convert(source, destinationParent).Replace('\\', '/');
 
                 Assert.Equal(new[] { "posta/a.pdf", "posta/alt/b.pdf" }, FilesUnder(destination));
-                string text = Run("pdftotext", "\"" + destination + "/posta/a.pdf\" -");
-                foreach (string expected in new[] { "Sent / Gönderildi : " + new DateTime(2026, 12, 7, 10, 0, 0), "From / Gönderen: \"Ali Veli\"", "To / Kime: \"Ayse Kaya\"",
-                    "Cc / Cc:\"Can Demir\"", "Subject: Rapor", "Attachmentes / Ekler: ek.txt;", "Merhaba dünya, Rapor" })
+                string text = Run("pdftotext", "\"" + destination + "/posta/a.pdf\" -").Replace('\n', ' ');
+                foreach (string expected in new[] { "Sent / Gönderildi : " + new DateTime(2026, 12, 7, 10, 0, 0), "From / Gönderen: \"Ali Veli\" <ali@example.com>", "To / Kime: \"Ayse Kaya\" <ayse@example.com>",
+                    "Cc / Cc:\"Can Demir\" <can@example.com>", "Subject: Rapor", "Attachmentes / Ekler: ek.txt;", "Merhaba dünya, Rapor" })
                 {
                     Assert.Contains(expected, text);
                 }
@@ -123,6 +124,7 @@ namespace Mbox2Pst.Tests
                 Assert.Contains("Merhaba dünya, Tutanak", Run("pdftotext", "\"" + destination + "/posta/alt/b.pdf\" -"));
 
                 Assert.StartsWith("Procesiniz tamamlanmıştır", driver.Messages[0]);
+                Assert.EndsWith("PDF'e dönüştürülemeyen dosyalar:\r\n" + source.Replace('/', '\\') + "\\bozuk.mbox: Failed to find mbox From marker.", driver.Messages[0]);
                 Assert.Contains("25", driver.Messages[1]);
                 Assert.Equal("Başlat", driver.Get<Button>("button2").Text);
                 Assert.Equal(string.Empty, driver.Get<TextBox>("textBox1").Text);
