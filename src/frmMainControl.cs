@@ -104,17 +104,14 @@ namespace Mbox2Pst
                     sSourceFolder = folderBrowserDialog1.SelectedPath.Replace('/', '\\');
                     fList.Clear();
 
-                    int counter = 1;
-
                     foreach (var sFile in Directory.GetFiles(textBox2.Text.Trim(), "*.*", SearchOption.AllDirectories))
                     {
                         if (sFile.ToLower().EndsWith(sExtMbox))
                         {
-                            int Index = fList.Add(sFile.Replace('/', '\\'));
+                            fList.Add(sFile.Replace('/', '\\'));
                             info = new CClass();
                             info.FileName = sFile;
-                            counter++;
-                            int x = aList.Add(info);
+                            aList.Add(info);
                         }
                     }
 
@@ -149,7 +146,7 @@ namespace Mbox2Pst
                 sMyDocFolder = Dtm.ToString("yyyy,MM,dd,HH,mm,ss");
                 newDirName = folderBrowserDialog1.SelectedPath;
                 newDirName += "\\" + sMyDocFolder;
-                DirectoryInfo diFold = Directory.CreateDirectory(newDirName);
+                Directory.CreateDirectory(newDirName);
                 textBox1.Text = newDirName;
                 sNameUnire = sEmptyText;
             }
@@ -177,7 +174,7 @@ namespace Mbox2Pst
                     {
                         string sMess = sEmptyFolder;
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(sMess, sCaption, buttons, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(sMess, sCaption, buttons, MessageBoxIcon.Exclamation);
                         return;
                     }
 
@@ -212,14 +209,14 @@ namespace Mbox2Pst
                     {
                         string sMess = sDestinationFolderIsEmpty;
                         MessageBoxButtons buttons = MessageBoxButtons.OK;
-                        DialogResult result = MessageBox.Show(sMess, sCaption, buttons, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(sMess, sCaption, buttons, MessageBoxIcon.Exclamation);
                         return;
                     }
                 }
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
         private void frmMainControl_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -290,7 +287,7 @@ namespace Mbox2Pst
         }
         private void button4_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.DialogResult diaRslt = new About().ShowDialog();
+            new About().ShowDialog();
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)
@@ -375,18 +372,16 @@ namespace Mbox2Pst
                                 break;
                             }
 
-                            Int32 Tmp = i++;
-                            if (bIsUnlicensed && Tmp >= 25)
+                            if (bIsUnlicensed && i++ >= 25)
                             {
                                 break;
                             }
 
-                            int counter2 = counter + 1;
-                            counter = counter2;
-                            ProgessBarHandler(counter2);
+                            counter++;
+                            ProgessBarHandler(counter);
 
                             MapiMessage oMessage = MapiMessage.FromMailMessage(MM);
-                            string oMMRes = FldrInfoParent.AddMessage(oMessage);
+                            FldrInfoParent.AddMessage(oMessage);
 
                             MM = ptrReader.ReadNextMessage();
                         }
@@ -422,16 +417,15 @@ namespace Mbox2Pst
                 int indxPdfDir = textBox1.Text.LastIndexOf('\\');
                 if (indxPdfDir != -1)
                 {
-                    sPdfDir = textBox1.Text.Substring(0);
-                    sPdfDir = sPdfDir.Remove(indxPdfDir + 1);
+                    sPdfDir = textBox1.Text.Remove(indxPdfDir + 1);
                 }
 
                 CleanUp();
-                DialogResult result = TopMostMessageBox.Show(sMess, sCaption);
+                TopMostMessageBox.Show(sMess, sCaption);
                 if (bIsUnlicensed)
                 {
                     sMess = sMergeMaybeLicense;
-                    DialogResult resultLic = TopMostMessageBox.Show(sMess, sCaption);
+                    TopMostMessageBox.Show(sMess, sCaption);
                 }
 
                 if (Directory.Exists(sPdfDir)) System.Diagnostics.Process.Start("explorer", sPdfDir);
@@ -445,7 +439,7 @@ namespace Mbox2Pst
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
         private void MakeItPDF()
@@ -469,23 +463,23 @@ namespace Mbox2Pst
                     if (idxsFitle != -1)
                     {
                         sFitle = fList[y].ToString().Substring(idxsFitle + 1);
-                        idxsFitle = sFitle.ToString().LastIndexOf('.');
-                        if (idxsFitle != -1) sFitle = sFitle.ToString().Substring(0, idxsFitle);
+                        idxsFitle = sFitle.LastIndexOf('.');
+                        if (idxsFitle != -1) sFitle = sFitle.Substring(0, idxsFitle);
                     }
 
                     string PDFFile = string.Empty;
                     string sUnireDir = string.Empty;
-                    idxsFitle = sSourceFolder.ToString().LastIndexOf('\\');
+                    idxsFitle = sSourceFolder.LastIndexOf('\\');
                     if (idxsFitle != -1 && !checkBox2.Checked)
                     {
-                        sUnireDir = sSourceFolder.ToString().Substring(idxsFitle + 1);
+                        sUnireDir = sSourceFolder.Substring(idxsFitle + 1);
                         PDFFile = sUnireDir;
                         try
                         {
                             PDFFile = textBox1.Text + '\\' + PDFFile;
                             if (!Directory.Exists(PDFFile))
                             {
-                                DirectoryInfo diOake_PDFFile = Directory.CreateDirectory(PDFFile);
+                                Directory.CreateDirectory(PDFFile);
                             }
                         }
                         catch
@@ -500,7 +494,7 @@ namespace Mbox2Pst
                     if (!checkBox2.Checked)
                     {
                         string sEmlDir = fList[y].ToString().Substring(Index + 1);
-                        idxsFitle = sSourceFolder.ToString().LastIndexOf('\\');
+                        idxsFitle = sSourceFolder.LastIndexOf('\\');
                         if (idxsFitle != -1)
                         {
                             while (idxsFitle != -1)
@@ -514,7 +508,7 @@ namespace Mbox2Pst
                                 if (!Directory.Exists(PDFFile + '\\' + sNewDir))
                                 {
                                     PDFFile = PDFFile + '\\' + sNewDir;
-                                    DirectoryInfo diOake_PDFFile = Directory.CreateDirectory(PDFFile);
+                                    Directory.CreateDirectory(PDFFile);
                                 }
                                 else PDFFile = PDFFile + '\\' + sNewDir;
                                 sEmlDir = sEmlDir.Remove(0, idxsFitle + 1);
@@ -539,27 +533,6 @@ namespace Mbox2Pst
 
                         Aspose.Email.Outlook.MapiMessage Msg = Aspose.Email.Outlook.MapiMessage.FromMailMessage(MM);
 
-                        string sFrom = string.Empty;
-
-                        string sSentOn = string.Empty;
-                        try
-                        {
-                            sSentOn = MM.Date.ToString();
-                        }
-                        catch
-                        {
-                        }
-
-                        string sTo = string.Empty;
-
-                        try
-                        {
-                            if (MM.CC.Count > 0) sTo = MM.CC.ToString();
-                        }
-                        catch
-                        {
-                        }
-
                         string sAttach = string.Empty;
                         foreach (Aspose.Email.Outlook.MapiAttachment attachment in Msg.Attachments)
                         {
@@ -575,17 +548,7 @@ namespace Mbox2Pst
                                 sAttach += "; ";
                             }
                         }
-                        string sDate = string.Empty;
-
                         string sBody = string.Empty;
-
-                        try
-                        {
-                            sBody = "";
-                        }
-                        catch
-                        {
-                        }
 
                         sBody = "<HTML>" + sBody + "</HTML>";
                         try
@@ -625,14 +588,14 @@ namespace Mbox2Pst
                         }
                         try
                         {
-                            if (MM.Subject.ToString().Length > 0) sBody = sBody + "<TD>" + "Konu / Subject: " + System.Net.WebUtility.HtmlEncode(MM.Subject.ToString()) + "</TD></TR>";
+                            if (MM.Subject.Length > 0) sBody = sBody + "<TD>" + "Konu / Subject: " + System.Net.WebUtility.HtmlEncode(MM.Subject) + "</TD></TR>";
                         }
                         catch
                         {
                         }
                         try
                         {
-                            if (sAttach.Length > 0) sBody = sBody + "<TD>" + "Attachmentes / Ekler: " + sAttach.ToString() + "</TD></TR>";
+                            if (sAttach.Length > 0) sBody = sBody + "<TD>" + "Attachmentes / Ekler: " + sAttach + "</TD></TR>";
 
                         }
                         catch
@@ -652,7 +615,6 @@ namespace Mbox2Pst
                             sFileOut = PDFFile + "\\" + sResult + ".pdf";
                             if (File.Exists(sFileOut))
                             {
-                                sFileOut = string.Empty;
                                 sFileOut = PDFFile + "\\" + sResult + "-" + y.ToString() + ".pdf";
                             }
 
@@ -675,7 +637,6 @@ namespace Mbox2Pst
                             sFileOut = PDFFile + "\\" + sFitle + ".pdf";
                             if (File.Exists(sFileOut))
                             {
-                                sFileOut = string.Empty;
                                 sFileOut = PDFFile + "\\" + sFitle + "-" + y.ToString() + ".pdf";
                             }
                         }
@@ -811,11 +772,11 @@ namespace Mbox2Pst
 
 
                 CleanUp();
-                DialogResult result = TopMostMessageBox.Show(sMess, sCaption);
+                TopMostMessageBox.Show(sMess, sCaption);
                 if (bIsUnlicensed)
                 {
                     sMess = sMergeMaybeLicense;
-                    DialogResult resultLic = TopMostMessageBox.Show(sMess, sCaption);
+                    TopMostMessageBox.Show(sMess, sCaption);
                 }
 
                 if (Directory.Exists(sPdfDir)) System.Diagnostics.Process.Start("explorer", sPdfDir);
@@ -847,7 +808,7 @@ namespace Mbox2Pst
 
 
                     string sMsgFile = textBox1.Text + '\\' + sFitle;
-                    System.IO.DirectoryInfo diOakMsgFile = Directory.CreateDirectory(sMsgFile);
+                    Directory.CreateDirectory(sMsgFile);
                     FileStream mbox = new FileStream(fList[y].ToString(), FileMode.Open, FileAccess.Read);
 
                     //Instantiate MBOX Storage Reader
@@ -863,17 +824,14 @@ namespace Mbox2Pst
                             break;
                         }
 
-                        Int32 Tmp = i++;
-                        if (bIsUnlicensed && Tmp >= 25)
+                        if (bIsUnlicensed && i++ >= 25)
                         {
                             break;
                         }
 
-                        int counter2 = idx + 1;
-                        idx = counter2;
-                        int iSaveMsg = counter2;
+                        idx++;
 
-                        string sFileEmlIn = sMsgFile + '\\' + iSaveMsg.ToString() + ".msg";
+                        string sFileEmlIn = sMsgFile + '\\' + idx.ToString() + ".msg";
                         MM.Save(sFileEmlIn, SaveOptions.DefaultMsgUnicode);
                         MM = ptrReader.ReadNextMessage();
                         ProgessBarHandler(idx);
@@ -889,11 +847,11 @@ namespace Mbox2Pst
 
 
                 CleanUp();
-                DialogResult result = TopMostMessageBox.Show(sMess, sCaption);
+                TopMostMessageBox.Show(sMess, sCaption);
                 if (bIsUnlicensed)
                 {
                     sMess = sMergeMaybeLicense;
-                    DialogResult resultLic = TopMostMessageBox.Show(sMess, sCaption);
+                    TopMostMessageBox.Show(sMess, sCaption);
                 }
             }
             catch
@@ -1054,7 +1012,6 @@ namespace Mbox2Pst
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
-            bool x = radioButton1.Checked;
         }
 
         private void CleanUp()
@@ -1109,9 +1066,9 @@ namespace Mbox2Pst
 
             try
             {
-                if (MM.Subject.ToString().Length > 0)
+                if (MM.Subject.Length > 0)
                 {
-                    sSubject = MM.Subject.ToString();
+                    sSubject = MM.Subject;
                     sSubject.Trim();
                     sSubject = sSubject.Replace(':', '_');
                     sSubject = sSubject.Replace('*', '_');
@@ -1135,7 +1092,6 @@ namespace Mbox2Pst
                 if (MM.From.ToString().Length > 0)
                 {
                     sFrom = MM.From.ToString();
-                    string sFr = sFrom.Trim();
                     sFrom = sFrom.Replace(':', '_');
                     sFrom = sFrom.Replace('*', '_');
                     sFrom = sFrom.Replace('?', '_');
@@ -1214,17 +1170,17 @@ namespace Mbox2Pst
             string sFolderNew;
 
             fList.Clear();
-            if (!(filePath == string.Empty))
+            if (filePath != string.Empty)
             {
                 foreach (var fl in Directory.GetFiles(textBox2.Text.Trim(), "*.*", SearchOption.AllDirectories))
                 {
                     sFolderNew = fl;
                     if (!sFolderNew.ToLower().EndsWith(sExtMbox) && !sFolderNew.ToLower().EndsWith(".msg"))
                     {
-                        int Index = fList.Add(sFolderNew);
+                        fList.Add(sFolderNew);
                         CClass info = new CClass();
                         info.FileName = sFolderNew;
-                        int icounter = this.counter++;
+                        this.counter++;
                         aList2.Add(info);
                     }
                 }
@@ -1234,14 +1190,14 @@ namespace Mbox2Pst
                 foreach (string folder in folders)
                 {
                     sFolderNew = folder;
-                    int Index = fList.Add(sFolderNew);
+                    fList.Add(sFolderNew);
                     if (!fList2.Contains(sFolderNew))
                     {
                         CClass info = new CClass();
                         info.FileName = sFolderNew;
-                        int icounter = this.counter++;
-                        int x = aList2.Add(info);
-                        int y = fList2.Add(sFolderNew);
+                        this.counter++;
+                        aList2.Add(info);
+                        fList2.Add(sFolderNew);
                     }
                 }
             }
@@ -1284,7 +1240,7 @@ namespace Mbox2Pst
                     }
 
                     string sEmlFitle = textBox1.Text + '\\' + sFitle;
-                    System.IO.DirectoryInfo diOakEmlFitle = Directory.CreateDirectory(sEmlFitle);
+                    Directory.CreateDirectory(sEmlFitle);
                     FileStream mbox = new FileStream(fList[y].ToString(), FileMode.Open, FileAccess.Read);
 
                     //Instantiate MBOX Storage Reader
@@ -1300,8 +1256,7 @@ namespace Mbox2Pst
                             break;
                         }
 
-                        Int32 Tmp = i++;
-                        if (bIsUnlicensed && Tmp >= 25)
+                        if (bIsUnlicensed && i++ >= 25)
                         {
                             break;
                         }
@@ -1309,17 +1264,13 @@ namespace Mbox2Pst
                         string sFileEmlIn = string.Empty;
                         if (!radioButton3.Checked)
                         {
-                            int counter2 = idx + 1;
-                            idx = counter2;
-                            int iIndexEml = counter2;
-                            sFileEmlIn = sEmlFitle + '\\' + iIndexEml.ToString() + ".eml";
+                            idx++;
+                            sFileEmlIn = sEmlFitle + '\\' + idx.ToString() + ".eml";
                         }
                         else
                         {
-                            int counter2 = idx + 1;
-                            idx = counter2;
-                            int iIndexEml = counter2;
-                            sFileEmlIn = sEmlFitle + '\\' + iIndexEml.ToString() + ".msg";
+                            idx++;
+                            sFileEmlIn = sEmlFitle + '\\' + idx.ToString() + ".msg";
                         }
 
                         MM.Save(sFileEmlIn, SaveOptions.DefaultEml);
@@ -1336,11 +1287,11 @@ namespace Mbox2Pst
                 sMess += textBox1.Text.Trim();
 
                 CleanUp();
-                DialogResult result = TopMostMessageBox.Show(sMess, sCaption);
+                TopMostMessageBox.Show(sMess, sCaption);
                 if (bIsUnlicensed)
                 {
                     sMess = sMergeMaybeLicense;
-                    DialogResult resultLic = TopMostMessageBox.Show(sMess, sCaption);
+                    TopMostMessageBox.Show(sMess, sCaption);
                 }
             }
             catch
