@@ -82,9 +82,9 @@ namespace Mbox2Pst
 
         #region Private Void
 
-        private void DbBooksDataBind()
+        private void FileListDataBind()
         {
-            dataGridView1.DataSource = CreateBooksList();
+            dataGridView1.DataSource = CreateFileList();
             dataGridView1.Columns[0].HeaderText = "Bulunan Dizindeki dosyalar";
             dataGridView1.Columns[0].Width = 1000;
         }
@@ -97,7 +97,7 @@ namespace Mbox2Pst
             try
             {
                 ArrayList aList = new ArrayList();
-                CClass info = null;
+                FileListItem info = null;
                 if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                 {
                     textBox2.Text = folderBrowserDialog1.SelectedPath;
@@ -109,7 +109,7 @@ namespace Mbox2Pst
                         if (sFile.ToLower().EndsWith(sExtMbox))
                         {
                             fList.Add(sFile.Replace('/', '\\'));
-                            info = new CClass();
+                            info = new FileListItem();
                             info.FileName = sFile;
                             aList.Add(info);
                         }
@@ -140,12 +140,12 @@ namespace Mbox2Pst
             folderBrowserDialog1.SelectedPath = string.Empty;
             if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
-                string sMyDocFolder;
+                string sDateTimeFolder;
                 string newDirName;
                 DateTime Dtm = DateTime.Now;
-                sMyDocFolder = Dtm.ToString("yyyy,MM,dd,HH,mm,ss");
+                sDateTimeFolder = Dtm.ToString("yyyy,MM,dd,HH,mm,ss");
                 newDirName = folderBrowserDialog1.SelectedPath;
-                newDirName += "\\" + sMyDocFolder;
+                newDirName += "\\" + sDateTimeFolder;
                 Directory.CreateDirectory(newDirName);
                 textBox1.Text = newDirName;
                 sNameUnire = sEmptyText;
@@ -283,7 +283,7 @@ namespace Mbox2Pst
         {
             LoadLicenseShowLicenseStatus();
             SetLicense();
-            DbBooksDataBind();
+            FileListDataBind();
         }
         private void button4_Click(object sender, EventArgs e)
         {
@@ -378,7 +378,7 @@ namespace Mbox2Pst
                             }
 
                             counter++;
-                            ProgessBarHandler(counter);
+                            ProgressBarHandler(counter);
 
                             MapiMessage oMessage = MapiMessage.FromMailMessage(MM);
                             FldrInfoParent.AddMessage(oMessage);
@@ -458,21 +458,21 @@ namespace Mbox2Pst
                     }
 
 
-                    string sFitle = string.Empty;
-                    int idxsFitle = fList[y].ToString().LastIndexOf('\\');
-                    if (idxsFitle != -1)
+                    string sFileTitle = string.Empty;
+                    int idxSeparator = fList[y].ToString().LastIndexOf('\\');
+                    if (idxSeparator != -1)
                     {
-                        sFitle = fList[y].ToString().Substring(idxsFitle + 1);
-                        idxsFitle = sFitle.LastIndexOf('.');
-                        if (idxsFitle != -1) sFitle = sFitle.Substring(0, idxsFitle);
+                        sFileTitle = fList[y].ToString().Substring(idxSeparator + 1);
+                        idxSeparator = sFileTitle.LastIndexOf('.');
+                        if (idxSeparator != -1) sFileTitle = sFileTitle.Substring(0, idxSeparator);
                     }
 
                     string PDFFile = string.Empty;
                     string sUnireDir = string.Empty;
-                    idxsFitle = sSourceFolder.LastIndexOf('\\');
-                    if (idxsFitle != -1 && !checkBox2.Checked)
+                    idxSeparator = sSourceFolder.LastIndexOf('\\');
+                    if (idxSeparator != -1 && !checkBox2.Checked)
                     {
-                        sUnireDir = sSourceFolder.Substring(idxsFitle + 1);
+                        sUnireDir = sSourceFolder.Substring(idxSeparator + 1);
                         PDFFile = sUnireDir;
                         try
                         {
@@ -494,24 +494,24 @@ namespace Mbox2Pst
                     if (!checkBox2.Checked)
                     {
                         string sEmlDir = fList[y].ToString().Substring(Index + 1);
-                        idxsFitle = sSourceFolder.LastIndexOf('\\');
-                        if (idxsFitle != -1)
+                        idxSeparator = sSourceFolder.LastIndexOf('\\');
+                        if (idxSeparator != -1)
                         {
-                            while (idxsFitle != -1)
+                            while (idxSeparator != -1)
                             {
-                                idxsFitle = sEmlDir.IndexOf('\\');
-                                if (idxsFitle == -1)
+                                idxSeparator = sEmlDir.IndexOf('\\');
+                                if (idxSeparator == -1)
                                 {
                                     break;
                                 }
-                                string sNewDir = sEmlDir.Substring(0, idxsFitle);
+                                string sNewDir = sEmlDir.Substring(0, idxSeparator);
                                 if (!Directory.Exists(PDFFile + '\\' + sNewDir))
                                 {
                                     PDFFile = PDFFile + '\\' + sNewDir;
                                     Directory.CreateDirectory(PDFFile);
                                 }
                                 else PDFFile = PDFFile + '\\' + sNewDir;
-                                sEmlDir = sEmlDir.Remove(0, idxsFitle + 1);
+                                sEmlDir = sEmlDir.Remove(0, idxSeparator + 1);
                             }
                         }
                     }
@@ -527,7 +527,7 @@ namespace Mbox2Pst
                         Aspose.Email.Formats.Mbox.MboxrdStorageReader ptrReader = new Aspose.Email.Formats.Mbox.MboxrdStorageReader(new FileStream(fList[y].ToString(), FileMode.Open, FileAccess.Read), false);
                         Aspose.Email.Mail.MailMessage MM = ptrReader.ReadNextMessage();
                         ptrReader.Dispose();
-                        string sOutFile = PDFFile + "\\" + sFitle + ".html";
+                        string sOutFile = PDFFile + "\\" + sFileTitle + ".html";
                         MM.Save(sOutFile, SaveOptions.DefaultHtml);
                         Byte[] data = System.IO.File.ReadAllBytes(sOutFile);
 
@@ -630,14 +630,14 @@ namespace Mbox2Pst
                             }
 
                             if (File.Exists(sFileOut)) File.Delete(sFileOut);
-                            else sFileOut = PDFFile + "\\" + sFitle + ".pdf";
+                            else sFileOut = PDFFile + "\\" + sFileTitle + ".pdf";
                         }
                         else
                         {
-                            sFileOut = PDFFile + "\\" + sFitle + ".pdf";
+                            sFileOut = PDFFile + "\\" + sFileTitle + ".pdf";
                             if (File.Exists(sFileOut))
                             {
-                                sFileOut = PDFFile + "\\" + sFitle + "-" + y.ToString() + ".pdf";
+                                sFileOut = PDFFile + "\\" + sFileTitle + "-" + y.ToString() + ".pdf";
                             }
                         }
 
@@ -691,12 +691,12 @@ namespace Mbox2Pst
                                 if (!string.IsNullOrEmpty(sAttachmentFileName) && sAttachmentFileName != "." && sAttachmentFileName != "..")
                                 {
                                     attachment.Save(PDFFile + '\\' + sAttachmentFileName);
-                                    string sPdfEmbeddFile = PDFFile + '\\' + sAttachmentFileName;
+                                    string sPdfEmbedFile = PDFFile + '\\' + sAttachmentFileName;
 
-                                    PdfFileSpecification pdfPConlezFileSpec = PdfFileSpecification.FileEmbedded(writer, sPdfEmbeddFile, sPdfEmbeddFile, null);
-                                    writer.AddFileAttachment(sPdfEmbeddFile, pdfPConlezFileSpec);
+                                    PdfFileSpecification pdfFileSpec = PdfFileSpecification.FileEmbedded(writer, sPdfEmbedFile, sPdfEmbedFile, null);
+                                    writer.AddFileAttachment(sPdfEmbedFile, pdfFileSpec);
 
-                                    if (File.Exists(sPdfEmbeddFile)) File.Delete(sPdfEmbeddFile);
+                                    if (File.Exists(sPdfEmbedFile)) File.Delete(sPdfEmbedFile);
                                 }
                             }
                             catch
@@ -757,7 +757,7 @@ namespace Mbox2Pst
                         sFailed += "\r\n" + fList[y].ToString() + ": " + ex.Message;
                     }
 
-                    ProgessBarHandler(y + 1);
+                    ProgressBarHandler(y + 1);
                 }
 
 
@@ -799,15 +799,15 @@ namespace Mbox2Pst
                         break;
                     }
                     idx = 0;
-                    string sFitle = string.Empty;
-                    int idxsFitle = fList[y].ToString().LastIndexOf('\\');
-                    if (idxsFitle != -1)
+                    string sFileTitle = string.Empty;
+                    int idxSeparator = fList[y].ToString().LastIndexOf('\\');
+                    if (idxSeparator != -1)
                     {
-                        sFitle = fList[y].ToString().Substring(idxsFitle + 1);
+                        sFileTitle = fList[y].ToString().Substring(idxSeparator + 1);
                     }
 
 
-                    string sMsgFile = textBox1.Text + '\\' + sFitle;
+                    string sMsgFile = textBox1.Text + '\\' + sFileTitle;
                     Directory.CreateDirectory(sMsgFile);
                     FileStream mbox = new FileStream(fList[y].ToString(), FileMode.Open, FileAccess.Read);
 
@@ -834,7 +834,7 @@ namespace Mbox2Pst
                         string sFileEmlIn = sMsgFile + '\\' + idx.ToString() + ".msg";
                         MM.Save(sFileEmlIn, SaveOptions.DefaultMsgUnicode);
                         MM = ptrReader.ReadNextMessage();
-                        ProgessBarHandler(idx);
+                        ProgressBarHandler(idx);
                     }
                     ptrReader.Dispose();
                     mbox.Close();
@@ -902,9 +902,9 @@ namespace Mbox2Pst
             comboBox1.SelectedIndex = 0;
             return true;
         }
-        private ArrayList CreateBooksList()
+        private ArrayList CreateFileList()
         {
-            CClass info = new CClass();
+            FileListItem info = new FileListItem();
             info.FileName = string.Empty;
             ArrayList list = new ArrayList();
             list.Add(info);
@@ -944,15 +944,15 @@ namespace Mbox2Pst
 
         #region Delegates
 
-        private delegate void ProgessBarHandlerText(int Total);
-        private delegate void ProgessBarCountHandler(int Total);
-        private delegate void ProgessBarVis();
+        private delegate void ProgressBarHandlerText(int Total);
+        private delegate void ProgressBarCountHandler(int Total);
+        private delegate void ProgressBarVis();
 
         #endregion
 
         #region ServiceFunctions
 
-        private void ProgessBarHandler(int Total)
+        private void ProgressBarHandler(int Total)
         {
             try
             {
@@ -964,7 +964,7 @@ namespace Mbox2Pst
                 }
                 else
                 {
-                    ProgessBarHandlerText handler = new ProgessBarHandlerText(ProgessBarHandler);
+                    ProgressBarHandlerText handler = new ProgressBarHandlerText(ProgressBarHandler);
                     this.Invoke(handler, new object[] { Total });
                 }
             }
@@ -976,7 +976,7 @@ namespace Mbox2Pst
             {
                 if (lbStatusMess.InvokeRequired)
                 {
-                    ProgessBarHandlerText handler = new ProgessBarHandlerText(ProgessBarHandler);
+                    ProgressBarHandlerText handler = new ProgressBarHandlerText(ProgressBarHandler);
                     this.Invoke(handler, new object[] { Total });
                 }
                 else if (Total == 0)
@@ -1007,7 +1007,7 @@ namespace Mbox2Pst
         private void textBox2_TextChanged(object sender, EventArgs e)
         {
             textBox2.Text = string.Empty;
-            DbBooksDataBind();
+            FileListDataBind();
         }
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
@@ -1024,7 +1024,7 @@ namespace Mbox2Pst
                     fList.Clear();
                     textBox2.Text = string.Empty;
                     textBox1.Text = string.Empty;
-                    DbBooksDataBind();
+                    FileListDataBind();
                     progressBar1.Value = 0;
                     progressBar1.Visible = false;
                     label41.Visible = false;
@@ -1043,7 +1043,7 @@ namespace Mbox2Pst
                 }
                 else
                 {
-                    this.Invoke(new ProgessBarVis(CleanUp));
+                    this.Invoke(new ProgressBarVis(CleanUp));
                     return;
                 }
             }
@@ -1059,7 +1059,7 @@ namespace Mbox2Pst
             string sFrom = string.Empty;
             string sDay = string.Empty;
             string sMonth = string.Empty;
-            string sYer = string.Empty;
+            string sYear = string.Empty;
             string sHour = string.Empty;
             string sMinute = string.Empty;
             string sSecond = string.Empty;
@@ -1112,7 +1112,7 @@ namespace Mbox2Pst
             {
                 sDay = MM.Date.Day.ToString();
                 sMonth = MM.Date.Month.ToString();
-                sYer = MM.Date.Year.ToString();
+                sYear = MM.Date.Year.ToString();
                 sHour = MM.Date.Hour.ToString();
                 sMinute = MM.Date.Minute.ToString();
                 sSecond = MM.Date.Second.ToString();
@@ -1123,39 +1123,39 @@ namespace Mbox2Pst
 
             if (iIndx == 1)
             {
-                sResult = sSubject + "-" + sDay + "_" + sMonth + "_" + sYer;
+                sResult = sSubject + "-" + sDay + "_" + sMonth + "_" + sYear;
             }
             else if (iIndx == 2)
             {
-                sResult = sFrom + "-" + sSubject + "-" + sYer + "_" + sMonth + "_" + sDay;
+                sResult = sFrom + "-" + sSubject + "-" + sYear + "_" + sMonth + "_" + sDay;
             }
             else if (iIndx == 3)
             {
-                sResult = sFrom + "-" + sSubject + "-" + sDay + "_" + sMonth + "_" + sYer;
+                sResult = sFrom + "-" + sSubject + "-" + sDay + "_" + sMonth + "_" + sYear;
             }
             else if (iIndx == 4)
             {
-                sResult = sDay + "_" + sMonth + "_" + sYer + "-" + sFrom + "-" + sSubject;
+                sResult = sDay + "_" + sMonth + "_" + sYear + "-" + sFrom + "-" + sSubject;
             }
             else if (iIndx == 5)
             {
-                sResult = sYer + "_" + sMonth + "_" + sDay + " " + sHour + "-" + sMinute + "-" + sSecond + "-" + sFrom + "-" + sSubject;
+                sResult = sYear + "_" + sMonth + "_" + sDay + " " + sHour + "-" + sMinute + "-" + sSecond + "-" + sFrom + "-" + sSubject;
             }
             else if (iIndx == 6)
             {
-                sResult = sYer + "_" + sMonth + "_" + sDay + "_" + sHour + sMinute;
+                sResult = sYear + "_" + sMonth + "_" + sDay + "_" + sHour + sMinute;
             }
             else if (iIndx == 7)
             {
-                sResult = sFrom + "-" + sYer + "_" + sMonth + "_" + sDay + "_" + sHour + sMinute;
+                sResult = sFrom + "-" + sYear + "_" + sMonth + "_" + sDay + "_" + sHour + sMinute;
             }
             else if (iIndx == 8)
             {
-                sResult = sMonth + "_" + sDay + "_" + sYer + "-" + sSubject + "-" + sFrom;
+                sResult = sMonth + "_" + sDay + "_" + sYear + "-" + sSubject + "-" + sFrom;
             }
             else if (iIndx == 9)
             {
-                sResult = sYer + "_" + sMonth + "_" + sDay + "-" + sFrom + "-" + sSubject;
+                sResult = sYear + "_" + sMonth + "_" + sDay + "-" + sFrom + "-" + sSubject;
             }
             else if (iIndx == 10)
             {
@@ -1178,7 +1178,7 @@ namespace Mbox2Pst
                     if (!sFolderNew.ToLower().EndsWith(sExtMbox) && !sFolderNew.ToLower().EndsWith(".msg"))
                     {
                         fList.Add(sFolderNew);
-                        CClass info = new CClass();
+                        FileListItem info = new FileListItem();
                         info.FileName = sFolderNew;
                         this.counter++;
                         aList2.Add(info);
@@ -1193,7 +1193,7 @@ namespace Mbox2Pst
                     fList.Add(sFolderNew);
                     if (!fList2.Contains(sFolderNew))
                     {
-                        CClass info = new CClass();
+                        FileListItem info = new FileListItem();
                         info.FileName = sFolderNew;
                         this.counter++;
                         aList2.Add(info);
@@ -1232,15 +1232,15 @@ namespace Mbox2Pst
                         break;
                     }
                     idx = 0;
-                    string sFitle = string.Empty;
-                    int idxsFitle = fList[y].ToString().LastIndexOf('\\');
-                    if (idxsFitle != -1)
+                    string sFileTitle = string.Empty;
+                    int idxSeparator = fList[y].ToString().LastIndexOf('\\');
+                    if (idxSeparator != -1)
                     {
-                        sFitle = fList[y].ToString().Substring(idxsFitle + 1);
+                        sFileTitle = fList[y].ToString().Substring(idxSeparator + 1);
                     }
 
-                    string sEmlFitle = textBox1.Text + '\\' + sFitle;
-                    Directory.CreateDirectory(sEmlFitle);
+                    string sEmlFolder = textBox1.Text + '\\' + sFileTitle;
+                    Directory.CreateDirectory(sEmlFolder);
                     FileStream mbox = new FileStream(fList[y].ToString(), FileMode.Open, FileAccess.Read);
 
                     //Instantiate MBOX Storage Reader
@@ -1265,17 +1265,17 @@ namespace Mbox2Pst
                         if (!radioButton3.Checked)
                         {
                             idx++;
-                            sFileEmlIn = sEmlFitle + '\\' + idx.ToString() + ".eml";
+                            sFileEmlIn = sEmlFolder + '\\' + idx.ToString() + ".eml";
                         }
                         else
                         {
                             idx++;
-                            sFileEmlIn = sEmlFitle + '\\' + idx.ToString() + ".msg";
+                            sFileEmlIn = sEmlFolder + '\\' + idx.ToString() + ".msg";
                         }
 
                         MM.Save(sFileEmlIn, SaveOptions.DefaultEml);
                         MM = ptrReader.ReadNextMessage();
-                        ProgessBarHandler(idx);
+                        ProgressBarHandler(idx);
                     }
                     mbox.Close();
 

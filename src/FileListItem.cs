@@ -1,6 +1,6 @@
 namespace Mbox2Pst
 {
-    public class CClass
+    public class FileListItem
     {
         public string FileName { get; set; }
     }
