@@ -524,9 +524,11 @@ namespace Mbox2Pst
 
                     try
                     {
-                        Aspose.Email.Formats.Mbox.MboxrdStorageReader ptrReader = new Aspose.Email.Formats.Mbox.MboxrdStorageReader(new FileStream(fList[y].ToString(), FileMode.Open, FileAccess.Read), false);
-                        Aspose.Email.Mail.MailMessage MM = ptrReader.ReadNextMessage();
-                        ptrReader.Dispose();
+                        Aspose.Email.Mail.MailMessage MM;
+                        using (Aspose.Email.Formats.Mbox.MboxrdStorageReader ptrReader = new Aspose.Email.Formats.Mbox.MboxrdStorageReader(new FileStream(fList[y].ToString(), FileMode.Open, FileAccess.Read), false))
+                        {
+                            MM = ptrReader.ReadNextMessage();
+                        }
                         string sOutFile = PDFFile + "\\" + sFileTitle + ".html";
                         MM.Save(sOutFile, SaveOptions.DefaultHtml);
                         Byte[] data = System.IO.File.ReadAllBytes(sOutFile);
